@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Utils=Basic.Utils;
 using Dbasic;
-using images = Dbasic.images;
 
 namespace Dbasic {
 public partial class b4p {

@@ -7,29 +7,6 @@ namespace Dbasic
 {
 	public partial class b4p
 	{
-		private CEnhancedTable __main_table3;
-		private CEnhancedTable __main_table2;
-		private CEnhancedLabel __main_label17;
-		private CEnhancedLabel __main_label16;
-		private CEnhancedLabel __main_label15;
-		private CEnhancedTextBox __main_text17;
-		private CEnhancedTextBox __main_text16;
-		private CEnhancedTextBox __main_text15;
-		private CEnhancedCombo __main_combo8;
-		private CEnhancedCombo __main_combo7;
-		private CEnhancedCombo __main_combo6;
-		private CEnhancedCombo __main_combo5;
-		private CEnhancedTextBox __main_text10;
-		private CEnhancedTextBox __main_text9;
-		private CEnhancedTextBox __main_text8;
-		private CEnhancedLabel __main_label11;
-		private CEnhancedTextBox __main_text7;
-		private CEnhancedTextBox __main_text6;
-		private CEnhancedTextBox __main_text5;
-		private CEnhancedCombo __main_combo4;
-		private CEnhancedCombo __main_combo3;
-		private string var__main_datafile;
-		private string var__main_i;
 		public static CultureInfo cul;
 
 		string __main_combo3_selectionchanged (string var__main_index , string var__main_value)

@@ -19,6 +19,8 @@ namespace Dbasic
 	    public CCompareNumbers numbersCompare;
 	    public Color transColor = Color.Violet;
 	    public SolidBrush foreBrush = new SolidBrush(Color.Violet);
+	    public delegate string del0();
+	    public delegate string del2(string index, string value);
 	    public Hashtable htSubs = new Hashtable();
 	    public Hashtable htControls = new Hashtable();
 	    public bool quitFlag=false;
@@ -52,6 +54,7 @@ namespace Dbasic
 		{
 		  try
 		  {
+		    cul = System.Globalization.CultureInfo.InvariantCulture;
 		    CEnhancedObject = new EnhancedControls.CEnhancedObject(this);
 		    Other = new Other(this);
 		    //--Ambiente
@@ -68,6 +71,7 @@ namespace Dbasic
 		        cPPC = "false";
 		      }
 		    }
+		    if(b4pdir.StartsWith("file:")) b4pdir = b4pdir.Remove(0,5);
 		    var__main_args = args;
 		    //-------------
 		    initialize();

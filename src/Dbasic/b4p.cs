@@ -535,7 +535,7 @@ namespace Dbasic {
 					//Строка, которая работает для Блока: Отображ получ Image from ImageList
 					//Текст блока: Отображ получ Image from ImageList
 
-					__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[20]);
+					__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[20]);
 					//- - - Конец блока: Отображ получ Image from ImageList
 					//Строка, которая работает для Блока: Присваивание
 					//Текст блока: Присваивание
@@ -558,7 +558,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[19]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[19]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -581,7 +581,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[13]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[13]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -604,7 +604,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[14]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[14]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -627,7 +627,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[14]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[14]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -650,7 +650,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[3]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[3]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -673,7 +673,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[2]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[2]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -696,7 +696,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[2]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[2]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -719,7 +719,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[15]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[15]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -742,7 +742,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[15]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[15]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -765,7 +765,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[16]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[16]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -788,7 +788,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[16]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[16]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -811,7 +811,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[5]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[5]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -834,7 +834,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[8]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[8]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -857,7 +857,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Отображ получ Image from ImageList
 						//Текст блока: Отображ получ Image from ImageList
 
-						__main_image1.MyBitmap = this.Other.GetBitmapFromString((String)__main_imagelist1[0]);
+						__main_image1.MyBitmap = this.Other.GetBitmapFromString(__main_imagelist1[0]);
 						//- - - Конец блока: Отображ получ Image from ImageList
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -1044,7 +1044,7 @@ namespace Dbasic {
 						while(imageIndex <= imageEnd){
 						//Строка, которая работает для Блока: Добавление элментов в List
 						//Текст блока: Добавление элментов в List
-									__main_imagelist3.Add(this.Other.GetBitmapFromString((String)__main_bin.RetrieveImage()));
+									__main_imagelist3.Add(this.Other.GetBitmapFromString(__main_bin.RetrieveImage()));
 						//- - - конец блока: Добавление элментов в List
 
 						//Строка, которая работает для Блока: Next
