@@ -8,6 +8,7 @@ public partial class b4p {
 // that is not a hole) its extent y1..y2, z1..z2. y is horizontal, z vertical, all in cm.
 ArrayList __main_geom_parts = new ArrayList();
 string __main_button400_click() {
+try {
 double t5 = __main_geom_value(__main_text5), t6 = __main_geom_value(__main_text6), t7 = __main_geom_value(__main_text7);
 double t8 = __main_geom_value(__main_text8), t9 = __main_geom_value(__main_text9), t10 = __main_geom_value(__main_text10);
 double t15 = __main_geom_value(__main_text15), t16 = __main_geom_value(__main_text16), t17 = __main_geom_value(__main_text17);
@@ -18,7 +19,6 @@ double jy2 = ParseNumberOrZero(var__main_jx_f2), jz2 = ParseNumberOrZero(var__ma
 double s2 = ParseNumberOrZero(var__main_st_f2);
 bool showYc = false, showZc = false, torsion = false;
 double r, q, j, zc, area;
-try {
 __main_geom_parts.Clear();
 switch(((Control)__main_combo4).Text) {
 case "Круг"://1

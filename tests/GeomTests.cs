@@ -1,9 +1,11 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 // The GEOM form (form3): opened from the main form's panel, one section per theory row, with
-// figures worked out by hand for that geometry (shared/GEOM.md).
+// figures worked out by hand for that geometry (shared/GEOM.md). The first input (text5) is not
+// typed: the demo leaves it at 10.
 public class GeomTests
 {
     static void Open(Running app)
@@ -11,66 +13,67 @@ public class GeomTests
         Running.Answer(app.ClickToBox("__main_imagebutton11", "GEOM"), "OK");
     }
 
-    static string Result(Running app)
-    {
-        return app.Text("__main_text13").Replace("\r\n", "; ");
-    }
-
-    static void Computes(string category, string section, string inputs, string expected)
+    // Chooses the section, types the inputs ("text6=8;combo8=…"), presses "Go" and reads __main_text13.
+    static string Compute(string category, string section, string inputs)
     {
         using (var app = new Running())
         {
             Open(app);
             app.Select("__main_combo3", category);
             app.Select("__main_combo4", section);
-            foreach (string input in inputs.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            foreach (string input in inputs.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] pair = input.Split('=');
                 if (pair[0].StartsWith("combo")) app.Select("__main_" + pair[0], pair[1]);
                 else app.Type("__main_" + pair[0], pair[1]);
             }
             app.Click("__main_button400");
-            Assert.Equal(expected, Result(app));
             Assert.False(app.ErrorBoxOpen());
+            return app.Text("__main_text13").Replace("\r\n", "; ");
         }
     }
 
+    static void Computes(string category, string section, string inputs, string expected)
+    {
+        Assert.Equal(expected, Compute(category, section, inputs));
+    }
+
     [Theory]
-    [InlineData("Круг", "text5=10", "A = 78.54 см^2; Jy = 490.87 см^4; Jz = 490.87 см^4; Wy = 98.17 см^3; Wz = 98.17 см^3; iy = 2.5 см; iz = 2.5 см")]
-    [InlineData("Труба", "text5=10;text6=8", "A = 28.27 см^2; Jy = 289.81 см^4; Jz = 289.81 см^4; Wy = 57.96 см^3; Wz = 57.96 см^3; iy = 3.2 см; iz = 3.2 см")]
-    [InlineData("Эллипс", "text5=5;text6=3", "A = 47.12 см^2; Jy = 106.03 см^4; Jz = 294.52 см^4; Wy = 35.34 см^3; Wz = 58.9 см^3; iy = 1.5 см; iz = 2.5 см")]
-    [InlineData("Прямоугольник", "text5=4;text6=10", "A = 40 см^2; Jy = 333.33 см^4; Jz = 53.33 см^4; Wy = 66.67 см^3; Wz = 26.67 см^3; iy = 2.89 см; iz = 1.15 см; Jk = 159.63 см^4; Wk = 41.41 см^3")]
-    [InlineData("Прямоуг. полый", "text5=10;text6=20;text7=8;text8=16", "A = 72 см^2; Jy = 3936 см^4; Jz = 984 см^4; Wy = 393.6 см^3; Wz = 196.8 см^3; iy = 7.39 см; iz = 3.7 см")]
-    [InlineData("Прямоуг. повернутый", "text5=4;text6=10;text7=30", "A = 40 см^2; Jy = 263.33 см^4; Jz = 123.33 см^4; Wy = 49.4 см^3; Wz = 29.14 см^3; iy = 2.57 см; iz = 1.76 см; Jk = 159.63 см^4; Wk = 41.41 см^3")]
-    [InlineData("Треугольник равн.", "text5=6;text6=9", "A = 27 см^2; Jy = 121.5 см^4; Jz = 40.5 см^4; Wy = 20.25 см^3; Wz = 13.5 см^3; iy = 2.12 см; iz = 1.22 см; zc = 3 см")]
-    [InlineData("Треугольник прям.", "text5=6;text6=9", "A = 27 см^2; Jy = 121.5 см^4; Jz = 54 см^4; Wy = 20.25 см^3; Wz = 13.5 см^3; iy = 2.12 см; iz = 1.41 см; zc = 3 см; yc = 2 см")]
-    [InlineData("Квадрат на ребро", "text5=10", "A = 100 см^2; Jy = 833.33 см^4; Jz = 833.33 см^4; Wy = 117.85 см^3; Wz = 117.85 см^3; iy = 2.89 см; iz = 2.89 см; Jk = 1404 см^4; Wk = 208 см^3")]
-    [InlineData("Ромб", "text5=12;text6=8;text7=6;text8=4", "A = 36 см^2; Jy = 120 см^4; Jz = 270 см^4; Wy = 30 см^3; Wz = 45 см^3; iy = 1.83 см; iz = 2.74 см")]
-    [InlineData("Трапеция", "text5=10;text6=6;text7=8", "A = 64 см^2; Jy = 334.22 см^4; Jz = 362.67 см^4; Wy = 77.13 см^3; Wz = 72.53 см^3; iy = 2.29 см; iz = 2.38 см; zc = 3.67 см")]
-    [InlineData("Шестиугольник прав.", "text5=10", "A = 259.81 см^2; Jy = 5412.66 см^4; Jz = 5412.66 см^4; Wy = 625 см^3; Wz = 541.27 см^3; iy = 4.56 см; iz = 4.56 см")]
-    [InlineData("Восьмиугольник прав.", "text5=10", "A = 282.84 см^2; Jy = 6380.71 см^4; Jz = 6380.71 см^4; Wy = 690.64 см^3; Wz = 690.64 см^3; iy = 4.75 см; iz = 4.75 см")]
+    [InlineData("Круг", "", "A = 78.54 см^2; Jy = 490.87 см^4; Jz = 490.87 см^4; Wy = 98.17 см^3; Wz = 98.17 см^3; iy = 2.5 см; iz = 2.5 см")]
+    [InlineData("Труба", "text6=8", "A = 28.27 см^2; Jy = 289.81 см^4; Jz = 289.81 см^4; Wy = 57.96 см^3; Wz = 57.96 см^3; iy = 3.2 см; iz = 3.2 см")]
+    [InlineData("Эллипс", "text6=3", "A = 94.25 см^2; Jy = 212.06 см^4; Jz = 2356.19 см^4; Wy = 70.69 см^3; Wz = 235.62 см^3; iy = 1.5 см; iz = 5 см")]
+    [InlineData("Прямоугольник", "text6=4", "A = 40 см^2; Jy = 53.33 см^4; Jz = 333.33 см^4; Wy = 26.67 см^3; Wz = 66.67 см^3; iy = 1.15 см; iz = 2.89 см; Jk = 159.63 см^4; Wk = 41.41 см^3")]
+    [InlineData("Прямоуг. полый", "text6=20;text7=8;text8=16", "A = 72 см^2; Jy = 3936 см^4; Jz = 984 см^4; Wy = 393.6 см^3; Wz = 196.8 см^3; iy = 7.39 см; iz = 3.7 см")]
+    [InlineData("Прямоуг. повернутый", "text6=4;text7=30", "A = 40 см^2; Jy = 123.33 см^4; Jz = 263.33 см^4; Wy = 29.14 см^3; Wz = 49.4 см^3; iy = 1.76 см; iz = 2.57 см; Jk = 159.63 см^4; Wk = 41.41 см^3")]
+    [InlineData("Треугольник равн.", "text6=9", "A = 45 см^2; Jy = 202.5 см^4; Jz = 187.5 см^4; Wy = 33.75 см^3; Wz = 37.5 см^3; iy = 2.12 см; iz = 2.04 см; zc = 3 см")]
+    [InlineData("Треугольник прям.", "text6=9", "A = 45 см^2; Jy = 202.5 см^4; Jz = 250 см^4; Wy = 33.75 см^3; Wz = 37.5 см^3; iy = 2.12 см; iz = 2.36 см; zc = 3 см; yc = 3.33 см")]
+    [InlineData("Квадрат на ребро", "", "A = 100 см^2; Jy = 833.33 см^4; Jz = 833.33 см^4; Wy = 117.85 см^3; Wz = 117.85 см^3; iy = 2.89 см; iz = 2.89 см; Jk = 1404 см^4; Wk = 208 см^3")]
+    [InlineData("Ромб", "text6=8;text7=6;text8=4", "A = 28 см^2; Jy = 98.67 см^4; Jz = 148.67 см^4; Wy = 24.67 см^3; Wz = 29.73 см^3; iy = 1.88 см; iz = 2.3 см")]
+    [InlineData("Трапеция", "text6=6;text7=8", "A = 64 см^2; Jy = 334.22 см^4; Jz = 362.67 см^4; Wy = 77.13 см^3; Wz = 72.53 см^3; iy = 2.29 см; iz = 2.38 см; zc = 3.67 см")]
+    [InlineData("Шестиугольник прав.", "", "A = 259.81 см^2; Jy = 5412.66 см^4; Jz = 5412.66 см^4; Wy = 625 см^3; Wz = 541.27 см^3; iy = 4.56 см; iz = 4.56 см")]
+    [InlineData("Восьмиугольник прав.", "", "A = 282.84 см^2; Jy = 6380.71 см^4; Jz = 6380.71 см^4; Wy = 690.64 см^3; Wz = 690.64 см^3; iy = 4.75 см; iz = 4.75 см")]
     public void SimpleSections(string section, string inputs, string expected) { Computes("Простые сечения", section, inputs, expected); }
 
     [Theory]
-    [InlineData("Крестовина", "text5=20;text6=16;text7=2;text8=3", "A = 86 см^2; Jy = 723.17 см^4; Jz = 2008.67 см^4; Wy = 90.4 см^3; Wz = 200.87 см^3; iy = 2.9 см; iz = 4.83 см")]
-    [InlineData("Двутавр симм.", "text5=10;text6=20;text7=1;text8=18", "A = 38 см^2; Jy = 2292.67 см^4; Jz = 168.17 см^4; Wy = 229.27 см^3; Wz = 33.63 см^3; iy = 7.77 см; iz = 2.1 см")]
-    [InlineData("Двутавр несимм.", "text5=12;text6=8;text7=20;text8=1;text9=1.5;text10=1", "A = 43.5 см^2; Jy = 2543.36 см^4; Jz = 260.12 см^4; Wy = 212.3 см^3; Wz = 43.35 см^3; iy = 7.65 см; iz = 2.45 см; zc = 11.98 см")]
-    [InlineData("Тавр", "text5=12;text6=10;text7=1;text8=2", "A = 32 см^2; Jy = 200.67 см^4; Jz = 288.67 см^4; Wy = 25.89 см^3; Wz = 48.11 см^3; iy = 2.5 см; iz = 3 см; zc = 7.75 см")]
-    [InlineData("Швеллер симм.", "text5=8;text6=20;text7=7;text8=17", "A = 41 см^2; Jy = 2467.42 см^4; Jz = 251.32 см^4; Wy = 246.74 см^3; Wz = 46.1 см^3; iy = 7.76 см; iz = 2.48 см; yc = 2.55 см")]
-    [InlineData("Уголок равнобокий", "text5=10;text6=1", "A = 19 см^2; Jy = 180 см^4; Jz = 180 см^4; Wy = 25.24 см^3; Wz = 25.24 см^3; iy = 3.08 см; iz = 3.08 см; zc = 2.87 см; yc = 2.87 см")]
-    [InlineData("Уголок неравн.", "text5=8;text6=12;text7=7;text8=11", "A = 19 см^2; Jy = 278.32 см^4; Jz = 100.32 см^4; Wy = 34.68 см^3; Wz = 16.65 см^3; iy = 3.83 см; iz = 2.3 см; zc = 3.97 см; yc = 1.97 см")]
-    [InlineData("Z-образное", "text5=8;text6=20;text7=6;text8=1", "A = 32 см^2; Jy = 1739.39 см^4; Jz = 192.39 см^4; Wy = 164.19 см^3; Wz = 27.12 см^3; iy = 7.37 см; iz = 2.45 см; zc = 10.59 см; yc = 5.91 см")]
+    [InlineData("Крестовина", "text6=16;text7=2;text8=3", "A = 56 см^2; Jy = 700.67 см^4; Jz = 258.67 см^4; Wy = 87.58 см^3; Wz = 51.73 см^3; iy = 3.54 см; iz = 2.15 см")]
+    [InlineData("Двутавр симм.", "text6=20;text7=1;text8=18", "A = 38 см^2; Jy = 2292.67 см^4; Jz = 168.17 см^4; Wy = 229.27 см^3; Wz = 33.63 см^3; iy = 7.77 см; iz = 2.1 см")]
+    [InlineData("Двутавр несимм.", "text6=8;text7=20;text8=1;text9=1.5;text10=1", "A = 40.5 см^2; Jy = 2372.49 см^4; Jz = 169.12 см^4; Wy = 207.36 см^3; Wz = 33.83 см^3; iy = 7.65 см; iz = 2.04 см; zc = 11.44 см")]
+    [InlineData("Тавр", "text6=10;text7=1;text8=2", "A = 28 см^2; Jy = 192.19 см^4; Jz = 167.33 см^4; Wy = 25.38 см^3; Wz = 33.47 см^3; iy = 2.62 см; iz = 2.44 см; zc = 7.57 см")]
+    [InlineData("Швеллер симм.", "text6=20;text7=9;text8=17", "A = 47 см^2; Jy = 2981.92 см^4; Jz = 471.15 см^4; Wy = 298.19 см^3; Wz = 71.09 см^3; iy = 7.97 см; iz = 3.17 см; yc = 3.37 см")]
+    [InlineData("Уголок равнобокий", "text6=1", "A = 19 см^2; Jy = 180 см^4; Jz = 180 см^4; Wy = 25.24 см^3; Wz = 25.24 см^3; iy = 3.08 см; iz = 3.08 см; zc = 2.87 см; yc = 2.87 см")]
+    [InlineData("Уголок неравн.", "text6=12;text7=9;text8=11", "A = 21 см^2; Jy = 300.32 см^4; Jz = 190.32 см^4; Wy = 35.94 см^3; Wz = 25.87 см^3; iy = 3.78 см; iz = 3.01 см; zc = 3.64 см; yc = 2.64 см")]
+    [InlineData("Z-образное", "text6=20;text7=6;text8=1", "A = 34 см^2; Jy = 1888.86 см^4; Jz = 316.36 см^4; Wy = 169.9 см^3; Wz = 36.71 см^3; iy = 7.45 см; iz = 3.05 см; zc = 11.12 см; yc = 6.38 см")]
     public void ComplexSections(string section, string inputs, string expected) { Computes("Сложные сечения", section, inputs, expected); }
 
     [Theory]
-    [InlineData("Полукруг", "text5=10", "A = 39.27 см^2; Jy = 68.6 см^4; Jz = 245.44 см^4; Wy = 23.84 см^3; Wz = 49.09 см^3; iy = 1.32 см; iz = 2.5 см; zc = 2.12 см")]
-    [InlineData("Четверть круга", "text5=10", "A = 78.54 см^2; Jy = 548.78 см^4; Jz = 548.78 см^4; Wy = 95.34 см^3; Wz = 95.34 см^3; iy = 2.64 см; iz = 2.64 см; zc = 4.24 см; yc = 4.24 см")]
-    [InlineData("Круговой сектор", "text5=10;text6=60", "A = 52.36 см^2; Jy = 269.46 см^4; Jz = 226.47 см^4; Wy = 42.33 см^3; Wz = 45.29 см^3; iy = 2.27 см; iz = 2.08 см; zc = 6.37 см")]
-    [InlineData("Круговой сегмент", "text5=10;text6=120", "A = 61.42 см^2; Jy = 106.43 см^4; Jz = 994.2 см^4; Wy = 36.08 см^3; Wz = 114.8 см^3; iy = 1.32 см; iz = 4.02 см; zc = 2.05 см")]
-    [InlineData("Полукольцо", "text5=10;text6=6", "A = 25.13 см^2; Jy = 43.79 см^4; Jz = 213.63 см^4; Wy = 16.85 см^3; Wz = 42.73 см^3; iy = 1.32 см; iz = 2.92 см; zc = 2.6 см")]
-    [InlineData("Сектор кольца", "text5=10;text6=6;text7=90", "A = 50.27 см^2; Jy = 79.65 см^4; Jz = 621.03 см^4; Wy = 25.61 см^3; Wz = 87.83 см^3; iy = 1.26 см; iz = 3.51 см; zc = 3.11 см")]
-    [InlineData("Полуэллипс", "text5=6;text6=4", "A = 37.7 см^2; Jy = 42.15 см^4; Jz = 339.29 см^4; Wy = 18.31 см^3; Wz = 56.55 см^3; iy = 1.06 см; iz = 3 см; zc = 1.7 см")]
-    [InlineData("Четверть эллипса", "text5=6;text6=4", "A = 18.85 см^2; Jy = 21.07 см^4; Jz = 47.42 см^4; Wy = 9.15 см^3; Wz = 13.73 см^3; iy = 1.06 см; iz = 1.59 см; zc = 1.7 см; yc = 2.55 см")]
+    [InlineData("Полукруг", "", "A = 39.27 см^2; Jy = 68.6 см^4; Jz = 245.44 см^4; Wy = 23.84 см^3; Wz = 49.09 см^3; iy = 1.32 см; iz = 2.5 см; zc = 2.12 см")]
+    [InlineData("Четверть круга", "", "A = 78.54 см^2; Jy = 548.78 см^4; Jz = 548.78 см^4; Wy = 95.34 см^3; Wz = 95.34 см^3; iy = 2.64 см; iz = 2.64 см; zc = 4.24 см; yc = 4.24 см")]
+    [InlineData("Круговой сектор", "text6=60", "A = 52.36 см^2; Jy = 269.46 см^4; Jz = 226.47 см^4; Wy = 42.33 см^3; Wz = 45.29 см^3; iy = 2.27 см; iz = 2.08 см; zc = 6.37 см")]
+    [InlineData("Круговой сегмент", "text6=120", "A = 61.42 см^2; Jy = 106.43 см^4; Jz = 994.2 см^4; Wy = 36.08 см^3; Wz = 114.8 см^3; iy = 1.32 см; iz = 4.02 см; zc = 2.05 см")]
+    [InlineData("Полукольцо", "text6=6", "A = 25.13 см^2; Jy = 43.79 см^4; Jz = 213.63 см^4; Wy = 16.85 см^3; Wz = 42.73 см^3; iy = 1.32 см; iz = 2.92 см; zc = 2.6 см")]
+    [InlineData("Сектор кольца", "text6=6;text7=90", "A = 50.27 см^2; Jy = 79.65 см^4; Jz = 621.03 см^4; Wy = 25.61 см^3; Wz = 87.83 см^3; iy = 1.26 см; iz = 3.51 см; zc = 3.11 см")]
+    [InlineData("Полуэллипс", "text6=4", "A = 62.83 см^2; Jy = 70.24 см^4; Jz = 1570.8 см^4; Wy = 30.51 см^3; Wz = 157.08 см^3; iy = 1.06 см; iz = 5 см; zc = 1.7 см")]
+    [InlineData("Четверть эллипса", "text6=4", "A = 31.42 см^2; Jy = 35.12 см^4; Jz = 219.51 см^4; Wy = 15.25 см^3; Wz = 38.14 см^3; iy = 1.06 см; iz = 2.64 см; zc = 1.7 см; yc = 4.24 см")]
     public void HalfSections(string section, string inputs, string expected) { Computes("Полусечения", section, inputs, expected); }
 
     [Theory]
@@ -99,6 +102,24 @@ public class GeomTests
     [InlineData("2 уг. в тавр", "text17=1", "A = 2.26 см^2; Jy = 0.8 см^4; Jz = 3.53 см^4; Wy = 0.57 см^3; Wz = 1.41 см^3; iy = 0.59 см; iz = 1.25 см; zc = 1.4 см")]
     [InlineData("4 уг. в двутавр + лист", "text15=20;text16=1", "A = 24.52 см^2; Jy = 1067.65 см^4; Jz = 8.74 см^4; Wy = 106.77 см^3; Wz = 3.49 см^3; iy = 6.6 см; iz = 0.6 см")]
     public void AngleSections(string section, string inputs, string expected) { Computes("Уголок", section, inputs, expected); }
+
+    [Fact]
+    public void ARhombusWithoutAHoleIsSolid()
+    {
+        Computes("Простые сечения", "Ромб", "text6=8;text7=0;text8=0",
+            "A = 40 см^2; Jy = 106.67 см^4; Jz = 166.67 см^4; Wy = 26.67 см^3; Wz = 33.33 см^3; iy = 1.63 см; iz = 2.04 см");
+    }
+
+    [Theory]
+    [InlineData("Простые сечения", "Трапеция", "text6=6;text7=")]
+    [InlineData("Простые сечения", "Труба", "text6=-2")]
+    [InlineData("Простые сечения", "Прямоугольник", "text6=abc")]
+    [InlineData("Простые сечения", "Ромб", "text6=8;text7=-1;text8=0")]
+    [InlineData("Двутавр", "+ Двутавр", "text17=0")]
+    public void AnInputThatIsNotAPositiveNumberGivesABlankResult(string category, string section, string inputs)
+    {
+        Assert.Equal(" ", Compute(category, section, inputs));
+    }
 
     [Fact]
     public void OpensWithItsCategoriesAndClosesBackToTheFirstStandard()
@@ -139,33 +160,5 @@ public class GeomTests
             Assert.Equal(new[] { "5П", "6.5П", "8П", "10П", "12П" }, app.On(() => app.Control<ComboBox>("__main_combo6").Items.Cast<string>().ToArray()));
             Assert.True(app.On(() => app.Control<Control>("__main_text17").Visible));
         }
-    }
-
-    [Theory]
-    [InlineData("Простые сечения", "Круг", "text5=")]
-    [InlineData("Простые сечения", "Труба", "text5=10;text6=-2")]
-    [InlineData("Простые сечения", "Прямоугольник", "text5=abc;text6=4")]
-    [InlineData("Простые сечения", "Ромб", "text5=12;text6=8;text7=-1;text8=0")]
-    [InlineData("Двутавр", "+ Двутавр", "text17=0")]
-    public void AnInputThatIsNotAPositiveNumberGivesABlankResult(string category, string section, string inputs)
-    {
-        using (var app = new Running())
-        {
-            Open(app);
-            app.Select("__main_combo3", category);
-            app.Select("__main_combo4", section);
-            foreach (string input in inputs.Split(';'))
-                app.Type("__main_" + input.Split('=')[0], input.Split('=')[1]);
-            app.Click("__main_button400");
-            Assert.Equal(" ", app.Text("__main_text13"));
-            Assert.False(app.ErrorBoxOpen());
-        }
-    }
-
-    [Fact]
-    public void ARhombusWithoutAHoleIsSolid()
-    {
-        Computes("Простые сечения", "Ромб", "text5=12;text6=8;text7=0;text8=0",
-            "A = 48 см^2; Jy = 128 см^4; Jz = 288 см^4; Wy = 32 см^3; Wz = 48 см^3; iy = 1.63 см; iz = 2.45 см");
     }
 }

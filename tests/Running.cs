@@ -101,6 +101,7 @@ sealed class Running : IDisposable
     {
         foreach (Form box in OpenForms().Where(f => (f.Text == "Basic4ppc" || f.Text == "GEOM") && f.Visible))
             Answer(box, box.Text == "GEOM" ? "OK" : "Yes");
+        // Closed at once after a sub, Mono's driver now and then hangs: the program is given a second first.
         for (int i = 0; i < 10 && !thread.Join(1000); i++)
         {
             try { Main.BeginInvoke(new Action(() => { if (!Main.IsDisposed) Main.Close(); })); } catch (InvalidOperationException) { }
