@@ -2,6 +2,7 @@
 // initialize() builds, with the members that src/ sets and calls, joined to the subs in b4p.htSubs.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -227,11 +228,13 @@ namespace Dbasic.EnhancedControls
 	}
 
 	// A grid over dataTable, with one table style whose column styles map the table's columns.
-	public class CEnhancedTable : DataGrid
+	// (A DataGridView: Mono's DataGrid now and then hangs in its scrolling when rows change.)
+	public class CEnhancedTable : DataGridView
 	{
 		private b4p program;
 		public string name;
 		public DataTable dataTable;
+		public List<DataGridTableStyle> TableStyles = new List<DataGridTableStyle>();
 
 		public CEnhancedTable(b4p program, string name)
 		{
@@ -239,7 +242,7 @@ namespace Dbasic.EnhancedControls
 			this.name = name;
 			dataTable = new DataTable(name);
 			TableStyles.Add(new DataGridTableStyle());
-			TableStyles[0].MappingName = name;
+			AllowUserToAddRows = false;
 			DataSource = dataTable;
 		}
 
@@ -262,6 +265,13 @@ namespace Dbasic.EnhancedControls
 			style.Width = width;
 			style.ReadOnly = readOnly;
 			TableStyles[0].GridColumnStyles.Add(style);
+			DataSource = null;
+			DataSource = dataTable;
+			foreach (DataGridColumnStyle mapped in TableStyles[0].GridColumnStyles)
+			{
+				Columns[mapped.MappingName].Width = mapped.Width;
+				Columns[mapped.MappingName].ReadOnly = mapped.ReadOnly;
+			}
 		}
 
 		public void AddRow(params string[] values)
@@ -287,7 +297,6 @@ namespace Dbasic.EnhancedControls
 			string[] lines = File.ReadAllLines(Path.Combine(program.b4pdir, file.Replace('\\', Path.DirectorySeparatorChar)), Encoding.UTF8);
 			if (createColumns)
 			{
-				DataSource = null;
 				dataTable.Clear();
 				dataTable.Columns.Clear();
 				TableStyles[0].GridColumnStyles.Clear();
@@ -295,7 +304,6 @@ namespace Dbasic.EnhancedControls
 				{
 					AddCol(typeof(string), headersAvailable ? header : null, 60, false);
 				}
-				DataSource = dataTable;
 			}
 			for (int i = headersAvailable ? 1 : 0; i < lines.Length; i++)
 			{
