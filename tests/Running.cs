@@ -49,8 +49,6 @@ sealed class Running : IDisposable
         return (T)typeof(b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program);
     }
 
-    public string Var(string name) { return On(() => Control<string>(name)); }
-
     // Runs on the program's thread; a call that does not come back in time fails the test instead of hanging it.
     public T On<T>(Func<T> read) { return (T)Call(Main, read); }
 
