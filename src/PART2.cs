@@ -58,7 +58,7 @@ namespace Dbasic
                 {
                     ((System.Windows.Forms.Control)__main_label10).Text = " ";
                 }
-                if (var__main_strtext[0].ToString(cul) == "А")
+                if (var__main_strtext[0].ToString(cul) == "А" && this.Other.IsNumber(((System.Windows.Forms.Control)__main_text4).Text) == "true")
                 {
                     __main_ploshad = "A (см^2)";
                     var__main_i = "1";

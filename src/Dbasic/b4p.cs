@@ -1140,6 +1140,10 @@ namespace Dbasic {
 						//- - - Конец блока: Нормальность подпрограммы: MsgBox
 						return(""); 
 					} catch(Exception __ferror) {
+						if (htStreams.Contains(@"_main_c")){
+						((IStream)((htStreams[ @"_main_c"]))).Close();
+						htStreams.Remove( @"_main_c");
+						}
 						ShowError(__ferror, "__main_imagebutton11_click");
 						return("");
 					}
