@@ -468,6 +468,11 @@ namespace Dbasic
 		  }
 		  catch(Exception __e)
 		  {
+		    if(htStreams.Contains("_main_c"))
+		    {
+		      ((Dbasic.IStream)htStreams["_main_c"]).Close();
+		      htStreams.Remove("_main_c");
+		    }
 		    ShowError(__e, "__main_app_start");
 		    return "";
 		  }
