@@ -366,12 +366,12 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						var__main_jk =( ParseNumberOrZero(var__main_eta) * ( ParseNumberOrZero(var__main_stor) * new DDouble(4d))).ToString(cul);
+						var__main_jk =( ParseNumberOrZero(var__main_eta) * Math.Pow(ParseNumberOrZero(var__main_stor), 4d)).ToString(cul);
 						//- - - Конец блока: Присваивание
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						var__main_wk =( ParseNumberOrZero(var__main_dzeta) * ( ParseNumberOrZero(var__main_stor) * new DDouble(3d))).ToString(cul);
+						var__main_wk =( ParseNumberOrZero(var__main_dzeta) * Math.Pow(ParseNumberOrZero(var__main_stor), 3d)).ToString(cul);
 						//- - - Конец блока: Присваивание
 						}
 						//Строка, которая работает для Блока: If
@@ -381,12 +381,12 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						var__main_jk =( ParseNumberOrZero(var__main_eta) * ( ParseNumberOrZero(var__main_stor) * new DDouble(3d)) * ParseNumberOrZero(var__main_stor_bol)).ToString(cul);
+						var__main_jk =( ParseNumberOrZero(var__main_eta) * Math.Pow(ParseNumberOrZero(var__main_stor), 3d) * ParseNumberOrZero(var__main_stor_bol)).ToString(cul);
 						//- - - Конец блока: Присваивание
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						var__main_wk =( ParseNumberOrZero(var__main_dzeta) * ( ParseNumberOrZero(var__main_stor) * new DDouble(2d)) * ParseNumberOrZero(var__main_stor_bol)).ToString(cul);
+						var__main_wk =( ParseNumberOrZero(var__main_dzeta) * Math.Pow(ParseNumberOrZero(var__main_stor), 2d) * ParseNumberOrZero(var__main_stor_bol)).ToString(cul);
 						//- - - Конец блока: Присваивание
 						}
 						return(""); 
