@@ -6,7 +6,7 @@ namespace Dbasic
         {
             try
             {
-                ((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex = 0;
+                __main_combo1.SelectedIndex = 0;
                 return "";
             }
             catch (System.Exception __main_err)
@@ -19,9 +19,9 @@ namespace Dbasic
         {
             try
             {
-                if (((System.Windows.Forms.ListControl)__main_combo2).SelectedIndex < __main_combo2.Items.Count - (double)1d)
+                if (__main_combo2.SelectedIndex < __main_combo2.Items.Count - 1)
                 {
-                    ((System.Windows.Forms.ListControl)__main_combo2).SelectedIndex = (int)(((System.Windows.Forms.ListControl)__main_combo2).SelectedIndex + (double)1d);
+                    __main_combo2.SelectedIndex = __main_combo2.SelectedIndex + 1;
                 }
                 return "";
             }
@@ -40,39 +40,39 @@ namespace Dbasic
             double __main_n, __main_i;
             try
             {
-                if (this.Other.IsNumber(((System.Windows.Forms.Control)__main_text3).Text) == "true" && this.Other.IsNumber(((System.Windows.Forms.Control)__main_text4).Text) == "true" && double.Parse(((System.Windows.Forms.Control)__main_text3).Text, cul) > (double)0d)
+                if (this.Other.IsNumber(__main_text3.Text) == "true" && this.Other.IsNumber(__main_text4.Text) == "true" && double.Parse(__main_text3.Text, cul) > 0d)
                 {
-                    __main_summ = (double.Parse(((System.Windows.Forms.Control)__main_text3).Text, cul) / (double)1000d * double.Parse(((System.Windows.Forms.Control)__main_text2).Text, cul)).ToString(cul);
-                    __main_summ = System.Math.Round(__main_summ == "" ? (double)0d : double.Parse(__main_summ, cul), (int)3d).ToString(cul);
-                    if (((System.Windows.Forms.Control)__main_text4).Text == "1")
+                    __main_summ = (double.Parse(__main_text3.Text, cul) / 1000d * double.Parse(__main_text2.Text, cul)).ToString(cul);
+                    __main_summ = System.Math.Round(__main_summ == "" ? 0d : double.Parse(__main_summ, cul), 3).ToString(cul);
+                    if (__main_text4.Text == "1")
                     {
-                        ((System.Windows.Forms.Control)__main_label10).Text = "Масса одного элемента - " + __main_summ + " кг.\r\nСтоимость - " + System.Math.Round((__main_summ == "" ? (double)0d : double.Parse(__main_summ, cul)) * double.Parse(((System.Windows.Forms.Control)__main_text14).Text, cul) / (double)1000d, (int)2d).ToString(cul) + " руб./элемент";
+                        __main_label10.Text = "Масса одного элемента - " + __main_summ + " кг.\r\nСтоимость - " + System.Math.Round((__main_summ == "" ? 0d : double.Parse(__main_summ, cul)) * double.Parse(__main_text14.Text, cul) / 1000d, 2).ToString(cul) + " руб./элемент";
                     }
-                    else if (double.Parse(((System.Windows.Forms.Control)__main_text4).Text, cul) > (double)1d)
+                    else if (double.Parse(__main_text4.Text, cul) > 1d)
                     {
-                        __main_massa_unit = ((__main_summ == "" ? (double)0d : double.Parse(__main_summ, cul)) * double.Parse(((System.Windows.Forms.Control)__main_text4).Text, cul)).ToString(cul);
-                        ((System.Windows.Forms.Control)__main_label10).Text = "Масса одного элемента - " + __main_summ + " кг.\r\nМасса  всех  элементов - " + __main_massa_unit + " кг.\r\nСтоимость - " + System.Math.Round((__main_summ == "" ? (double)0d : double.Parse(__main_summ, cul)) * double.Parse(((System.Windows.Forms.Control)__main_text14).Text, cul) / (double)1000d, (int)2d).ToString(cul) + " руб./элемент" + "\r\nОбщая стоимость - " + System.Math.Round((__main_summ == "" ? (double)0d : double.Parse(__main_summ, cul)) * double.Parse(((System.Windows.Forms.Control)__main_text14).Text, cul) * double.Parse(((System.Windows.Forms.Control)__main_text4).Text, cul) / (double)1000d, (int)2d).ToString(cul) + " руб.";
+                        __main_massa_unit = ((__main_summ == "" ? 0d : double.Parse(__main_summ, cul)) * double.Parse(__main_text4.Text, cul)).ToString(cul);
+                        __main_label10.Text = "Масса одного элемента - " + __main_summ + " кг.\r\nМасса  всех  элементов - " + __main_massa_unit + " кг.\r\nСтоимость - " + System.Math.Round((__main_summ == "" ? 0d : double.Parse(__main_summ, cul)) * double.Parse(__main_text14.Text, cul) / 1000d, 2).ToString(cul) + " руб./элемент" + "\r\nОбщая стоимость - " + System.Math.Round((__main_summ == "" ? 0d : double.Parse(__main_summ, cul)) * double.Parse(__main_text14.Text, cul) * double.Parse(__main_text4.Text, cul) / 1000d, 2).ToString(cul) + " руб.";
                     }
                 }
-                else if (this.Other.IsNumber(((System.Windows.Forms.Control)__main_text3).Text) == "false" || this.Other.IsNumber(((System.Windows.Forms.Control)__main_text4).Text) == "false" || double.Parse(((System.Windows.Forms.Control)__main_text3).Text, cul) <= (double)0d)
+                else if (this.Other.IsNumber(__main_text3.Text) == "false" || this.Other.IsNumber(__main_text4.Text) == "false" || double.Parse(__main_text3.Text, cul) <= 0d)
                 {
-                    ((System.Windows.Forms.Control)__main_label10).Text = " ";
+                    __main_label10.Text = " ";
                 }
-                if (var__main_strtext[0].ToString(cul) == "А" && this.Other.IsNumber(((System.Windows.Forms.Control)__main_text4).Text) == "true")
+                if (var__main_strtext[0].ToString(cul) == "А" && this.Other.IsNumber(__main_text4.Text) == "true")
                 {
                     __main_ploshad = "A (см^2)";
                     var__main_i = "1";
-                    __main_n = __main_table2.dataTable.DefaultView.Count - (double)1d;
+                    __main_n = __main_table2.dataTable.DefaultView.Count - 1;
                     for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                     {
                         if (LCompareEqual(__main_ploshad, (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true)))
                         {
                             __main_ves_prof_dlina = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true);
-                            __main_ves_prof_dlina = ((__main_ves_prof_dlina == "" ? (double)0d : double.Parse(__main_ves_prof_dlina, cul)) * double.Parse(((System.Windows.Forms.Control)__main_text4).Text, cul)).ToString(cul);
+                            __main_ves_prof_dlina = ((__main_ves_prof_dlina == "" ? 0d : double.Parse(__main_ves_prof_dlina, cul)) * double.Parse(__main_text4.Text, cul)).ToString(cul);
                         }
                         var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                     }
-                    ((System.Windows.Forms.Control)__main_label10).Text = ((System.Windows.Forms.Control)__main_label10).Text + "\r\n Общая площадь - " + __main_ves_prof_dlina + " кв.см.";
+                    __main_label10.Text = __main_label10.Text + "\r\n Общая площадь - " + __main_ves_prof_dlina + " кв.см.";
                 }
                 return "";
             }
@@ -91,13 +91,13 @@ namespace Dbasic
                 __main_combo2.Items.Clear();
                 __main_table3.LoadCSV(var__main_datafile, ","[0], bool.Parse("false".ToLower(cul)), bool.Parse("true".ToLower(cul)));
                 var__main_i = "1";
-                __main_n = __main_table3.dataTable.DefaultView.Count - (double)1d;
+                __main_n = __main_table3.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
-                    __main_combo2.Items.Add((object)(string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true));
+                    __main_combo2.Items.Add((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true));
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
-                ((System.Windows.Forms.ListControl)__main_combo2).SelectedIndex = 0;
+                __main_combo2.SelectedIndex = 0;
                 __main_table1.LoadCSV(var__main_datafile, ","[0], bool.Parse("true".ToLower(cul)), bool.Parse("true".ToLower(cul)));
                 return "";
             }
@@ -111,27 +111,27 @@ namespace Dbasic
         {
             try
             {
-                ((System.Windows.Forms.Control)__main_label7).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label8).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label9).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label10).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label14).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text2).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text3).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text4).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text14).Visible = bool.Parse("false".ToLower(cul));
+                __main_label7.Visible = bool.Parse("false".ToLower(cul));
+                __main_label8.Visible = bool.Parse("false".ToLower(cul));
+                __main_label9.Visible = bool.Parse("false".ToLower(cul));
+                __main_label10.Visible = bool.Parse("false".ToLower(cul));
+                __main_label14.Visible = bool.Parse("false".ToLower(cul));
+                __main_text2.Visible = bool.Parse("false".ToLower(cul));
+                __main_text3.Visible = bool.Parse("false".ToLower(cul));
+                __main_text4.Visible = bool.Parse("false".ToLower(cul));
+                __main_text14.Visible = bool.Parse("false".ToLower(cul));
                 __main_imagebutton9.Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_image1).Top = 45;
-                ((System.Windows.Forms.Control)__main_image1).Left = 48;
-                ((System.Windows.Forms.Control)__main_image1).Width = 140;
-                ((System.Windows.Forms.Control)__main_image1).Height = 139;
-                ((System.Windows.Forms.Control)__main_table2).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_table1).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_combo2).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_image1).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label1).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label1).Text = var__main_strtext;
-                ((System.Windows.Forms.Control)__main_form1).BackColor = System.Drawing.Color.FromArgb(unchecked((int)0xffffffff));
+                __main_image1.Top = 45;
+                __main_image1.Left = 48;
+                __main_image1.Width = 140;
+                __main_image1.Height = 139;
+                __main_table2.Visible = bool.Parse("false".ToLower(cul));
+                __main_table1.Visible = bool.Parse("false".ToLower(cul));
+                __main_combo2.Visible = bool.Parse("false".ToLower(cul));
+                __main_image1.Visible = bool.Parse("true".ToLower(cul));
+                __main_label1.Visible = bool.Parse("true".ToLower(cul));
+                __main_label1.Text = var__main_strtext;
+                __main_form1.BackColor = System.Drawing.Color.White;
                 __main_button6.Enabled = bool.Parse("false".ToLower(cul));
                 __main_button7.Enabled = bool.Parse("false".ToLower(cul));
                 return "";
@@ -146,11 +146,11 @@ namespace Dbasic
         {
             try
             {
-                ((System.Windows.Forms.Control)__main_buttonok2).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_buttonok).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_image40).Height = (int)(double)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52);
-                ((System.Windows.Forms.Control)__main_image40).Width = (int)(double)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-                ((System.Windows.Forms.Control)__main_image40).Visible = bool.Parse("true".ToLower(cul));
+                __main_buttonok2.Visible = bool.Parse("false".ToLower(cul));
+                __main_buttonok.Visible = bool.Parse("false".ToLower(cul));
+                __main_image40.Height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52;
+                __main_image40.Width = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+                __main_image40.Visible = bool.Parse("true".ToLower(cul));
                 return "";
             }
             catch (System.Exception __main_err)
@@ -172,13 +172,13 @@ namespace Dbasic
                 __main_table2.dataTable.Clear();
                 __main_table2.dataTable.AcceptChanges();
                 var__main_i = "1";
-                __main_n = __main_table3.dataTable.DefaultView.Count - (double)1d;
+                __main_n = __main_table3.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
-                    if (((System.Windows.Forms.Control)__main_combo5).Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
+                    if (__main_combo5.Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
                     {
                         var__main_j = "1";
-                        __main_n_1 = ((System.Data.InternalDataCollectionBase)__main_table3.dataTable.Columns).Count - (double)1d;
+                        __main_n_1 = __main_table3.dataTable.Columns.Count - 1;
                         for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_1; __main_j = double.Parse(var__main_j, cul))
                         {
                             __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
@@ -189,7 +189,7 @@ namespace Dbasic
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
                 var__main_i = "0";
-                __main_n_2 = __main_table2.dataTable.DefaultView.Count - (double)1d;
+                __main_n_2 = __main_table2.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n_2; __main_i = double.Parse(var__main_i, cul))
                 {
                     __main_a_1 = false;
@@ -198,12 +198,12 @@ namespace Dbasic
                     {
                         if (__main_a_2 == "h (мм)")
                         {
-                            var__main_h_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_h_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_1 = true;
                         }
                         else if (__main_a_2 == "b (мм)")
                         {
-                            var__main_b_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_b_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_1 = true;
                         }
                         else if (__main_a_2 == "A (см^2)")
@@ -223,7 +223,7 @@ namespace Dbasic
                         }
                         else if (__main_a_2 == "yo (мм)")
                         {
-                            var__main_x0_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_x0_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_1 = true;
                         }
                         else if (__main_a_2 == "Jy=Jz (см^4)")
@@ -233,10 +233,10 @@ namespace Dbasic
                         }
                         else if (__main_a_2 == "t (мм)")
                         {
-                            var__main_tp_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_tp_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_1 = true;
                         }
-                        else if (__main_a_2 == (string)"")
+                        else if (__main_a_2 == "")
                         {
                             __main_a_2 = "0";
                             continue;
@@ -262,12 +262,12 @@ namespace Dbasic
             {
                 __main_f_1 = "P (кг/м)";
                 var__main_i = "1";
-                __main_n = __main_table2.dataTable.DefaultView.Count - (double)1d;
+                __main_n = __main_table2.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
                     if (LCompareEqual(__main_f_1, (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true)))
                     {
-                        ((System.Windows.Forms.Control)__main_text2).Text = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true);
+                        __main_text2.Text = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true);
                     }
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
@@ -296,23 +296,23 @@ namespace Dbasic
         {
             try
             {
-                ((System.Windows.Forms.Control)__main_table2).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_table1).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_image1).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label1).Visible = bool.Parse("false".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_combo2).Visible = bool.Parse("true".ToLower(cul));
+                __main_table2.Visible = bool.Parse("false".ToLower(cul));
+                __main_table1.Visible = bool.Parse("false".ToLower(cul));
+                __main_image1.Visible = bool.Parse("false".ToLower(cul));
+                __main_label1.Visible = bool.Parse("false".ToLower(cul));
+                __main_combo2.Visible = bool.Parse("true".ToLower(cul));
                 __main_button6.Enabled = bool.Parse("true".ToLower(cul));
                 __main_button7.Enabled = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text2).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label7).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label8).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label9).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label10).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_label14).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text2).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text3).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text4).Visible = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_text14).Visible = bool.Parse("true".ToLower(cul));
+                __main_text2.Visible = bool.Parse("true".ToLower(cul));
+                __main_label7.Visible = bool.Parse("true".ToLower(cul));
+                __main_label8.Visible = bool.Parse("true".ToLower(cul));
+                __main_label9.Visible = bool.Parse("true".ToLower(cul));
+                __main_label10.Visible = bool.Parse("true".ToLower(cul));
+                __main_label14.Visible = bool.Parse("true".ToLower(cul));
+                __main_text2.Visible = bool.Parse("true".ToLower(cul));
+                __main_text3.Visible = bool.Parse("true".ToLower(cul));
+                __main_text4.Visible = bool.Parse("true".ToLower(cul));
+                __main_text14.Visible = bool.Parse("true".ToLower(cul));
                 __main_imagebutton9.Visible = bool.Parse("true".ToLower(cul));
                 __main_ves_prof();
                 return "";
@@ -331,31 +331,31 @@ namespace Dbasic
                 __main_table2.dataTable.AcceptChanges();
                 __main_table3.dataTable.Clear();
                 __main_table3.dataTable.AcceptChanges();
-                if (((System.Windows.Forms.Control)__main_combo7).Text == "Двутавр (У)")
+                if (__main_combo7.Text == "Двутавр (У)")
                 {
                     var__main_datafile = "data\\dvut_uk.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Двутавp (Д)")
+                else if (__main_combo7.Text == "Двутавp (Д)")
                 {
                     var__main_datafile = "data\\dvut_dop.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Двутавp (Б)")
+                else if (__main_combo7.Text == "Двутавp (Б)")
                 {
                     var__main_datafile = "data\\dvut_norm.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Швеллеp (У)")
+                else if (__main_combo7.Text == "Швеллеp (У)")
                 {
                     var__main_datafile = "data\\shv_uklon.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Швеллеp (П)")
+                else if (__main_combo7.Text == "Швеллеp (П)")
                 {
                     var__main_datafile = "data\\shv_parall.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Швеллеp (В)")
+                else if (__main_combo7.Text == "Швеллеp (В)")
                 {
                     var__main_datafile = "data\\shv_B.csv";
                 }
-                else if (((System.Windows.Forms.Control)__main_combo7).Text == "Уголок равнопол.")
+                else if (__main_combo7.Text == "Уголок равнопол.")
                 {
                     var__main_datafile = "data\\ugolok_r.csv";
                 }
@@ -381,13 +381,13 @@ namespace Dbasic
                 __main_table2.dataTable.Clear();
                 __main_table2.dataTable.AcceptChanges();
                 var__main_i = "1";
-                __main_n = __main_table3.dataTable.DefaultView.Count - (double)1d;
+                __main_n = __main_table3.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
-                    if (((System.Windows.Forms.Control)__main_combo6).Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
+                    if (__main_combo6.Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
                     {
                         var__main_j = "1";
-                        __main_n_4 = ((System.Data.InternalDataCollectionBase)__main_table3.dataTable.Columns).Count - (double)1d;
+                        __main_n_4 = __main_table3.dataTable.Columns.Count - 1;
                         for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_4; __main_j = double.Parse(var__main_j, cul))
                         {
                             __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
@@ -398,7 +398,7 @@ namespace Dbasic
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
                 var__main_i = "0";
-                __main_n_5 = __main_table2.dataTable.DefaultView.Count - (double)1d;
+                __main_n_5 = __main_table2.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n_5; __main_i = double.Parse(var__main_i, cul))
                 {
                     __main_a_5 = false;
@@ -407,12 +407,12 @@ namespace Dbasic
                     {
                         if (__main_a_6 == "h (мм)")
                         {
-                            var__main_h_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_h_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_5 = true;
                         }
                         else if (__main_a_6 == "b (мм)")
                         {
-                            var__main_b_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_b_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_5 = true;
                         }
                         else if (__main_a_6 == "A (см^2)")
@@ -432,17 +432,17 @@ namespace Dbasic
                         }
                         else if (__main_a_6 == "yo (мм)")
                         {
-                            var__main_x0_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_x0_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_5 = true;
                         }
                         else if (__main_a_6 == "t (мм)")
                         {
-                            var__main_tp_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_tp_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_5 = true;
                         }
                         else if (__main_a_6 == "s (мм)")
                         {
-                            var__main_st_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / (double)10d).ToString(cul);
+                            var__main_st_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
                             __main_a_5 = true;
                         }
                         else if (__main_a_6 == "Jy=Jz (см^4)")
@@ -450,7 +450,7 @@ namespace Dbasic
                             var__main_jx_f2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
                             __main_a_5 = true;
                         }
-                        else if (__main_a_6 == (string)"")
+                        else if (__main_a_6 == "")
                         {
                             __main_a_6 = "0";
                             continue;
@@ -479,17 +479,17 @@ namespace Dbasic
                 __main_table2.dataTable.Clear();
                 __main_table2.dataTable.AcceptChanges();
                 var__main_i = "1";
-                __main_n = __main_table3.dataTable.DefaultView.Count - (double)1d;
+                __main_n = __main_table3.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
                     __main_a_8 = false;
                     __main_a_9 = (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
                     while (true)
                     {
-                        if (__main_a_9 == ((System.Windows.Forms.Control)__main_combo2).Text)
+                        if (__main_a_9 == __main_combo2.Text)
                         {
                             var__main_j = "1";
-                            __main_n_9 = ((System.Data.InternalDataCollectionBase)__main_table3.dataTable.Columns).Count - (double)1d;
+                            __main_n_9 = __main_table3.dataTable.Columns.Count - 1;
                             for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_9; __main_j = double.Parse(var__main_j, cul))
                             {
                                 __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
@@ -498,7 +498,7 @@ namespace Dbasic
                             __main_a_8 = true;
                             break;
                         }
-                        if (__main_a_9 == (string)"")
+                        if (__main_a_9 == "")
                         {
                             __main_a_9 = "0";
                             continue;
@@ -512,7 +512,7 @@ namespace Dbasic
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
                 __main_ves_prof();
-                ((System.Windows.Forms.Control)__main_label10).Text = " ";
+                __main_label10.Text = " ";
                 __main_imagebutton9_click();
                 return "";
             }
@@ -539,9 +539,9 @@ namespace Dbasic
         {
             try
             {
-                if (((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex > (double)0d)
+                if (__main_combo1.SelectedIndex > 0)
                 {
-                    ((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex = (int)(((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex - (double)1d);
+                    __main_combo1.SelectedIndex = __main_combo1.SelectedIndex - 1;
                 }
                 return "";
             }
@@ -555,9 +555,9 @@ namespace Dbasic
         {
             try
             {
-                if (((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex < __main_combo1.Items.Count - (double)1d)
+                if (__main_combo1.SelectedIndex < __main_combo1.Items.Count - 1)
                 {
-                    ((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex = (int)(((System.Windows.Forms.ListControl)__main_combo1).SelectedIndex + (double)1d);
+                    __main_combo1.SelectedIndex = __main_combo1.SelectedIndex + 1;
                 }
                 return "";
             }
