@@ -161,9 +161,8 @@ namespace Dbasic
         }
         private string __main_smena_nomera_2()
         {
-            double __main_n, __main_i, __main_j, __main_n_1, __main_n_2;
-            bool __main_a_1;
-            string __main_a_2;
+            double __main_n, __main_i, __main_j, __main_last_column, __main_last_parameter;
+            string __main_parameter;
             try
             {
                 __main_table3.dataTable.Clear();
@@ -178,8 +177,8 @@ namespace Dbasic
                     if (__main_combo5.Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
                     {
                         var__main_j = "1";
-                        __main_n_1 = __main_table3.dataTable.Columns.Count - 1;
-                        for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_1; __main_j = double.Parse(var__main_j, cul))
+                        __main_last_column = __main_table3.dataTable.Columns.Count - 1;
+                        for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_last_column; __main_j = double.Parse(var__main_j, cul))
                         {
                             __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
                             var__main_j = (double.Parse(var__main_j, cul) + 1d).ToString(cul);
@@ -189,59 +188,49 @@ namespace Dbasic
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
                 var__main_i = "0";
-                __main_n_2 = __main_table2.dataTable.DefaultView.Count - 1;
-                for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n_2; __main_i = double.Parse(var__main_i, cul))
+                __main_last_parameter = __main_table2.dataTable.DefaultView.Count - 1;
+                for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_last_parameter; __main_i = double.Parse(var__main_i, cul))
                 {
-                    __main_a_1 = false;
-                    __main_a_2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true);
+                    __main_parameter = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true);
                     while (true)
                     {
-                        if (__main_a_2 == "h (мм)")
+                        if (__main_parameter == "h (мм)")
                         {
                             var__main_h_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "b (мм)")
+                        else if (__main_parameter == "b (мм)")
                         {
                             var__main_b_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "A (см^2)")
+                        else if (__main_parameter == "A (см^2)")
                         {
                             var__main_aa_f1 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "Jy (см^4)")
+                        else if (__main_parameter == "Jy (см^4)")
                         {
                             var__main_jx_f1 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "Jz (см^4)")
+                        else if (__main_parameter == "Jz (см^4)")
                         {
                             var__main_jy_f1 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "yo (мм)")
+                        else if (__main_parameter == "yo (мм)")
                         {
                             var__main_x0_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "Jy=Jz (см^4)")
+                        else if (__main_parameter == "Jy=Jz (см^4)")
                         {
                             var__main_jx_f1 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "t (мм)")
+                        else if (__main_parameter == "t (мм)")
                         {
                             var__main_tp_f1 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_1 = true;
                         }
-                        else if (__main_a_2 == "")
+                        else if (__main_parameter == "")
                         {
-                            __main_a_2 = "0";
+                            __main_parameter = "0";
                             continue;
                         }
-                        __main_a_1 = true;
                         break;
                     }
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
@@ -256,16 +245,16 @@ namespace Dbasic
         }
         private string __main_ves_prof()
         {
-            string __main_f_1 = "";
+            string __main_mass = "";
             double __main_n, __main_i;
             try
             {
-                __main_f_1 = "P (кг/м)";
+                __main_mass = "P (кг/м)";
                 var__main_i = "1";
                 __main_n = __main_table2.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
-                    if (LCompareEqual(__main_f_1, (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true)))
+                    if (LCompareEqual(__main_mass, (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true)))
                     {
                         __main_text2.Text = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul), true);
                     }
@@ -370,9 +359,8 @@ namespace Dbasic
         }
         private string __main_smena_nomera_3()
         {
-            double __main_n, __main_i, __main_j, __main_n_4, __main_n_5;
-            bool __main_a_5;
-            string __main_a_6;
+            double __main_n, __main_i, __main_j, __main_last_column, __main_last_parameter;
+            string __main_parameter;
             try
             {
                 __main_table3.dataTable.Clear();
@@ -387,8 +375,8 @@ namespace Dbasic
                     if (__main_combo6.Text == (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true))
                     {
                         var__main_j = "1";
-                        __main_n_4 = __main_table3.dataTable.Columns.Count - 1;
-                        for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_4; __main_j = double.Parse(var__main_j, cul))
+                        __main_last_column = __main_table3.dataTable.Columns.Count - 1;
+                        for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_last_column; __main_j = double.Parse(var__main_j, cul))
                         {
                             __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
                             var__main_j = (double.Parse(var__main_j, cul) + 1d).ToString(cul);
@@ -398,64 +386,53 @@ namespace Dbasic
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
                 }
                 var__main_i = "0";
-                __main_n_5 = __main_table2.dataTable.DefaultView.Count - 1;
-                for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n_5; __main_i = double.Parse(var__main_i, cul))
+                __main_last_parameter = __main_table2.dataTable.DefaultView.Count - 1;
+                for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_last_parameter; __main_i = double.Parse(var__main_i, cul))
                 {
-                    __main_a_5 = false;
-                    __main_a_6 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true);
+                    __main_parameter = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[0].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true);
                     while (true)
                     {
-                        if (__main_a_6 == "h (мм)")
+                        if (__main_parameter == "h (мм)")
                         {
                             var__main_h_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "b (мм)")
+                        else if (__main_parameter == "b (мм)")
                         {
                             var__main_b_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "A (см^2)")
+                        else if (__main_parameter == "A (см^2)")
                         {
                             var__main_aa_f2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "Jy (см^4)")
+                        else if (__main_parameter == "Jy (см^4)")
                         {
                             var__main_jx_f2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "Jz (см^4)")
+                        else if (__main_parameter == "Jz (см^4)")
                         {
                             var__main_jy_f2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "yo (мм)")
+                        else if (__main_parameter == "yo (мм)")
                         {
                             var__main_x0_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "t (мм)")
+                        else if (__main_parameter == "t (мм)")
                         {
                             var__main_tp_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "s (мм)")
+                        else if (__main_parameter == "s (мм)")
                         {
                             var__main_st_f2 = ((double)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), false) / 10d).ToString(cul);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "Jy=Jz (см^4)")
+                        else if (__main_parameter == "Jy=Jz (см^4)")
                         {
                             var__main_jx_f2 = (string)__main_table2.GetCell(__main_table2.TableStyles[0].GridColumnStyles[1].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
-                            __main_a_5 = true;
                         }
-                        else if (__main_a_6 == "")
+                        else if (__main_parameter == "")
                         {
-                            __main_a_6 = "0";
+                            __main_parameter = "0";
                             continue;
                         }
-                        __main_a_5 = true;
                         break;
                     }
                     var__main_i = (double.Parse(var__main_i, cul) + 1d).ToString(cul);
@@ -471,9 +448,9 @@ namespace Dbasic
         private string __main_smena_nomera()
         {
             double __main_n, __main_i, __main_j;
-            bool __main_a_8;
-            string __main_a_9;
-            double __main_n_9;
+            bool __main_found;
+            string __main_profile;
+            double __main_last_column;
             try
             {
                 __main_table2.dataTable.Clear();
@@ -482,30 +459,30 @@ namespace Dbasic
                 __main_n = __main_table3.dataTable.DefaultView.Count - 1;
                 for (__main_i = double.Parse(var__main_i, cul); __main_i <= __main_n; __main_i = double.Parse(var__main_i, cul))
                 {
-                    __main_a_8 = false;
-                    __main_a_9 = (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
+                    __main_found = false;
+                    __main_profile = (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)), true);
                     while (true)
                     {
-                        if (__main_a_9 == __main_combo2.Text)
+                        if (__main_profile == __main_combo2.Text)
                         {
                             var__main_j = "1";
-                            __main_n_9 = __main_table3.dataTable.Columns.Count - 1;
-                            for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_n_9; __main_j = double.Parse(var__main_j, cul))
+                            __main_last_column = __main_table3.dataTable.Columns.Count - 1;
+                            for (__main_j = double.Parse(var__main_j, cul); __main_j <= __main_last_column; __main_j = double.Parse(var__main_j, cul))
                             {
                                 __main_table2.AddRow((string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, 0, true), (string)__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[var__main_j == "" ? 0 : (int)double.Parse(var__main_j, cul)].MappingName, (var__main_i == "" ? 0 : (int)double.Parse(var__main_i, cul)), true));
                                 var__main_j = (double.Parse(var__main_j, cul) + 1d).ToString(cul);
                             }
-                            __main_a_8 = true;
+                            __main_found = true;
                             break;
                         }
-                        if (__main_a_9 == "")
+                        if (__main_profile == "")
                         {
-                            __main_a_9 = "0";
+                            __main_profile = "0";
                             continue;
                         }
                         break;
                     }
-                    if (__main_a_8)
+                    if (__main_found)
                     {
                         break;
                     }
