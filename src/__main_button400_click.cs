@@ -20,7 +20,7 @@ double s2 = ParseNumberOrZero(var__main_st_f2);
 bool showYc = false, showZc = false, torsion = false;
 double r, q, j, zc, area;
 __main_geom_parts.Clear();
-switch(((Control)__main_combo4).Text) {
+switch(__main_combo4.Text) {
 case "Круг"://1
 if (__main_geom_blank(t5)) return "";
 j = Math.PI * Math.Pow(t5, 4) / 64;
@@ -336,7 +336,7 @@ if (torsion) {
 __main_kruchenie();
 text += "\r\nJk = " + Math.Round(ParseNumberOrZero(var__main_jk), 2).ToString(cul) + " см^4\r\nWk = " + Math.Round(ParseNumberOrZero(var__main_wk), 2).ToString(cul) + " см^3";
 }
-((Control)__main_text13).Text = text;
+__main_text13.Text = text;
 return "";
 }
 catch(Exception e) {
@@ -352,7 +352,7 @@ return Other.IsNumber(text.Text) == "true" ? double.Parse(text.Text, cul) : doub
 bool __main_geom_blank(params double[] inputs) {
 foreach (double input in inputs) {
 if (!(input > 0)) {
-((Control)__main_text13).Text = " ";
+__main_text13.Text = " ";
 return true;
 }
 }

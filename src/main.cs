@@ -366,10 +366,10 @@ namespace Dbasic
 		    {
 		      CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb");
 		    }
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label1"), (int)__main_flb.alCenter);
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label4"), (int)__main_flb.alCenter);
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label10"), (int)__main_flb.alCenter);
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label13"), (int)__main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label1"), __main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label4"), __main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label10"), __main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label13"), __main_flb.alCenter);
 		    htStreams.Add("_main_c1", new CStreamRandom(Path.Combine(b4pdir,"icondata.dat"), FileMode.OpenOrCreate, FileAccess.ReadWrite));
 		    htControls.Remove("__main_bin");
 		    __main_bin = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], bool.Parse("true".ToLower(cul)));
@@ -379,26 +379,26 @@ namespace Dbasic
 		      CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
 		    }
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button3.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button3.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button4.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button4.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button1.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button1.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button2.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button2.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button7.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button7.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button5.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button5.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button6.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button6.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button8.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button8.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image3.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_button22.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_button22.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image2.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
-		    __main_imagebutton11.MyBitmap = this.Other.GetBitmapFromString(new Bitmap((Image)__main_image2.MyBitmap));
+		    __main_imagebutton11.MyBitmap = this.Other.GetBitmapFromString(new Bitmap(__main_image2.MyBitmap));
 		    __main_image40.MyBitmap = this.Other.GetBitmapFromString(__main_bin.RetrieveImage());
 		    if(htStreams.Contains("_main_c1"))
 		    {
@@ -528,8 +528,8 @@ namespace Dbasic
 		  {
 		    __main_buttonok2.Visible = bool.Parse("false".ToLower(cul));
 		    __main_buttonok.Visible = bool.Parse("false".ToLower(cul));
-		    __main_image40.Height = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52);
-		    __main_image40.Width = (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+		    __main_image40.Height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52;
+		    __main_image40.Width = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
 		    __main_image40.Visible = bool.Parse("true".ToLower(cul));
 		    return "";
 		  }
@@ -545,9 +545,9 @@ namespace Dbasic
 		  {
 		    __main_image40.Visible = bool.Parse("false".ToLower(cul));
 		    __main_form2.show();
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label2"), (int)__main_flb.alCenter);
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label3"), (int)__main_flb.alCenter);
-		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label5"), (int)__main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label2"), __main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label3"), __main_flb.alCenter);
+		    __main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "Label5"), __main_flb.alCenter);
 		    //-info programa
 		    __main_buttonok2.Visible = bool.Parse("true".ToLower(cul));
 		    __main_buttonok.Visible = bool.Parse("true".ToLower(cul));

@@ -400,36 +400,36 @@ namespace Dbasic {
 						//Строка, работает для Блока: Отображ Таблицу
 						//Текст блока: __main_table2.Visible = false
 
-						((Control)__main_table2).Visible = bool.Parse("false".ToLower(cul));
+						__main_table2.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Отображ Таблицу
 						//Строка, работает для Блока: Отображ Таблицу
 						//Текст блока: __main_table1.Visible = true
 
-						((Control)__main_table1).Visible = bool.Parse("true".ToLower(cul));
+						__main_table1.Visible = bool.Parse("true".ToLower(cul));
 						//- - - Конец блока: Отображ Таблицу
 						//Строка, работает для Блока: Отображ Таблицу
 						//Текст блока: __main_table1.Top = 40
-						((Control)__main_table1).Top = 40;
+						__main_table1.Top = 40;
 						//- - - Конец блока: Отображ Таблицу
 						//Строка, работает для Блока: Отображ Таблицу
 						//Текст блока: __main_table1.Height = 200
 
-						((Control)__main_table1).Height = 200;
+						__main_table1.Height = 200;
 						//- - - Конец блока: Отображ Таблицу
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_image1).Visible = bool.Parse("false".ToLower(cul));
+						__main_image1.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показать label1
 
-						((Control)__main_label1).Visible = bool.Parse("false".ToLower(cul));
+						__main_label1.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_combo2).Visible = bool.Parse("false".ToLower(cul));
+						__main_combo2.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, которая работает для Блока: Присваивание
@@ -444,47 +444,47 @@ namespace Dbasic {
 						//- - - Конец блока: Присваивание
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label7).Visible = bool.Parse("false".ToLower(cul));
+						__main_label7.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label8).Visible = bool.Parse("false".ToLower(cul));
+						__main_label8.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label9).Visible = bool.Parse("false".ToLower(cul));
+						__main_label9.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label10).Visible = bool.Parse("false".ToLower(cul));
+						__main_label10.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label14).Visible = bool.Parse("false".ToLower(cul));
+						__main_label14.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text2).Visible = bool.Parse("false".ToLower(cul));
+						__main_text2.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text3).Visible = bool.Parse("false".ToLower(cul));
+						__main_text3.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text4).Visible = bool.Parse("false".ToLower(cul));
+						__main_text4.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text14).Visible = bool.Parse("false".ToLower(cul));
+						__main_text14.Visible = bool.Parse("false".ToLower(cul));
 
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
@@ -521,7 +521,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Select Case
 						//Текст блока: Select Case
 						bool caseMatched = false;
-						String selectedText = ((Control)__main_combo1).Text;while(true){
+						String selectedText = __main_combo1.Text;while(true){
 
 					//Строка, которая работает для Блока: Case
 					//Текст блока: Уголок равнопол...
@@ -883,7 +883,7 @@ namespace Dbasic {
 					//Строка, которая работает для Блока: Присваивание
 					//Текст блока: Присваивание
 
-					((Control)__main_label1).Text =  (var__main_strtext);
+					__main_label1.Text =  (var__main_strtext);
 					//- - - Конец блока: Присваивание
 					return(""); 
 				} catch(Exception __ferror) {
@@ -895,23 +895,23 @@ namespace Dbasic {
 					try {
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_image1).Visible = bool.Parse("false".ToLower(cul));
+						__main_image1.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label1).Visible = bool.Parse("false".ToLower(cul));
+						__main_label1.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_combo2).Visible = bool.Parse("true".ToLower(cul));
+						__main_combo2.Visible = bool.Parse("true".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_table2).Visible = bool.Parse("true".ToLower(cul));
+						__main_table2.Visible = bool.Parse("true".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_table1).Visible = bool.Parse("false".ToLower(cul));
+						__main_table1.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -925,39 +925,39 @@ namespace Dbasic {
 						//- - - Конец блока: Присваивание
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label7).Visible = bool.Parse("false".ToLower(cul));
+						__main_label7.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label8).Visible = bool.Parse("false".ToLower(cul));
+						__main_label8.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label9).Visible = bool.Parse("false".ToLower(cul));
+						__main_label9.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label10).Visible = bool.Parse("false".ToLower(cul));
+						__main_label10.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_label14).Visible = bool.Parse("false".ToLower(cul));
+						__main_label14.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text2).Visible = bool.Parse("false".ToLower(cul));
+						__main_text2.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text3).Visible = bool.Parse("false".ToLower(cul));
+						__main_text3.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text4).Visible = bool.Parse("false".ToLower(cul));
+						__main_text4.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
-						((Control)__main_text14).Visible = bool.Parse("false".ToLower(cul));
+						__main_text14.Visible = bool.Parse("false".ToLower(cul));
 						//- - - Конец блока: Видимость
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат кнопку
@@ -1000,7 +1000,7 @@ namespace Dbasic {
 						//Строка, работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						htStreams.Add( @"_main_c",((object)(new CStreamRandom(Path.Combine(this.b4pdir, @"ImagesG.Dat"),FileMode.OpenOrCreate, FileAccess.ReadWrite))));
+						htStreams.Add( @"_main_c",new CStreamRandom(Path.Combine(this.b4pdir, @"ImagesG.Dat"),FileMode.OpenOrCreate, FileAccess.ReadWrite));
 						//- - - Конец блока: Присваивание
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
@@ -1015,15 +1015,15 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						htControls.Add( @"__main_bin", ((object)(__main_bin)));
+						htControls.Add( @"__main_bin", __main_bin);
 						//- - - Конец блока: Присваивание
 						//Строка, которая работает для Блока: If
 						//Текст блока: Если м-ая ч-ка не пренадлежит Set
 
-						if (!CEnhancedObject.htShemotAzamim.Contains(((object)(__main_bin)))){
+						if (!CEnhancedObject.htShemotAzamim.Contains(__main_bin)){
 						//Строка, которая работает для Блока: Добавить Set
 						//Текст блока: CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin")
-						CEnhancedObject.htShemotAzamim.Add(((object)(__main_bin)), @"__main_bin");
+						CEnhancedObject.htShemotAzamim.Add(__main_bin, @"__main_bin");
 						//- - - Конец блока: Добавить Set
 						}
 						//Строка, которая работает для Блока: Присваивание
@@ -1081,7 +1081,7 @@ namespace Dbasic {
 						//Строка, работает для Блока: Вставить текст
 						//Текст блока: Очищ TextBox
 
-						((Control)__main_text13).Text = (String.Empty)??"";
+						__main_text13.Text = String.Empty;
 						//- - - Конец блока: Вставить текст
 						//Строка, которая работает для Блока: show Form
 						//Текст блока: show Form
@@ -1126,12 +1126,12 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Combo.SelectedIndex
 						//Текст блока: __main_combo1.SelectedIndex = 3
 
-						((ListControl)__main_combo1).SelectedIndex = 3;
+						__main_combo1.SelectedIndex = 3;
 						//- - - Конец блока: Combo.SelectedIndex
 						//Строка, которая работает для Блока: Combo.SelectedIndex
 						//Текст блока: __main_combo3.SelectedIndex = 0
 
-						((ListControl)__main_combo3).SelectedIndex = 0;
+						__main_combo3.SelectedIndex = 0;
 						//- - - Конец блока: Combo.SelectedIndex
 						//Строка, которая работает для Блока: Нормальность подпрограммы: MsgBox
 						//Текст блока: Нормальность подпрограммы: MsgBox
