@@ -11,9 +11,9 @@ public partial class b4p {
     private void initialize() {
         this.htSubs.Add("__main_imagebutton11_click", new b4p.del0(this.__main_imagebutton11_click));
         this.htSubs.Add("__main_combo5_selectionchanged", new b4p.del2(this.__main_combo5_selectionchanged));
-        this.htSubs.Add("__main_bbb3", new b4p.del0(this.__main_bbb3));
+        this.htSubs.Add("__main_show_profile", new b4p.del0(this.__main_show_profile));
         this.htSubs.Add("__main_vibor", new b4p.del0(this.__main_vibor));
-        this.htSubs.Add("__main_bbb1", new b4p.del0(this.__main_bbb1));
+        this.htSubs.Add("__main_show_table", new b4p.del0(this.__main_show_table));
         this.htSubs.Add("__main_kruchenie", new b4p.del0(this.__main_kruchenie));
         this.htSubs.Add("__main_combo2_selectionchanged", new b4p.del2(this.__main_combo2_selectionchanged));
         this.htSubs.Add("__main_zashita", new b4p.del0(this.__main_zashita));

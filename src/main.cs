@@ -225,7 +225,7 @@ namespace Dbasic
 		private string var__main_imakompa="";
 		private string var__main_aa_f2="";
 		private string var__main_namereestr="";
-		private string var__main_www1="";
+		private string var__main_geom_images_loaded="";
 		private EnhancedControls.CEnhancedForm __main_form1;
 		private System.Collections.ArrayList __main_imagelist2;
 		private System.Collections.ArrayList __main_imagelist1;
@@ -322,7 +322,7 @@ namespace Dbasic
 		{
 		  try
 		  {
-		    __main_bbb3();
+		    __main_show_profile();
 		    return "";
 		  }
 		  catch(Exception __e)
@@ -339,7 +339,7 @@ namespace Dbasic
 		  string var__main_url="";
 		  try
 		  {
-		    var__main_www1 = "0";
+		    var__main_geom_images_loaded = "0";
 		    __main_image1.Visible = bool.Parse("false".ToLower(cul));
 		    __main_label1.Visible = bool.Parse("false".ToLower(cul));
 		    __main_table2.Visible = bool.Parse("true".ToLower(cul));

@@ -272,7 +272,7 @@ namespace Dbasic
         {
             try
             {
-                __main_bbb1();
+                __main_show_table();
                 return "";
             }
             catch (System.Exception __main_err)

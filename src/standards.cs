@@ -395,7 +395,7 @@ namespace Dbasic {
 						return("");
 					}
 				}
-				private string __main_bbb1(){
+				private string __main_show_table(){
 					try {
 						//Строка, работает для Блока: Отображ Таблицу
 						//Текст блока: __main_table2.Visible = false
@@ -494,7 +494,7 @@ namespace Dbasic {
 						//- - - Конец блока: Видимость
 						return(""); 
 					} catch(Exception __ferror) {
-						ShowError(__ferror, "__main_bbb1");
+						ShowError(__ferror, "__main_show_table");
 						return("");
 					}
 				}
@@ -891,7 +891,7 @@ namespace Dbasic {
 					return("");
 				}
 				}
-				private string __main_bbb3(){
+				private string __main_show_profile(){
 					try {
 						//Строка, работает для Блока: Видимость
 						//Текст блока: Скрыть/Показат Бокс/Рамку
@@ -966,7 +966,7 @@ namespace Dbasic {
 						//- - - Конец блока: Видимость
 						return(""); 
 					} catch(Exception __ferror) {
-						ShowError(__ferror, "__main_bbb3");
+						ShowError(__ferror, "__main_show_profile");
 						return("");
 					}
 				}
@@ -994,9 +994,9 @@ namespace Dbasic {
 					string imageCount = "";
 					try {
 						//Строка, работает для Блока: If
-						//Текст блока: Если var__www1 еще  = 0 тогда
+						//Текст блока: Если var__geom_images_loaded еще  = 0 тогда
 
-						if (LCompareEqual(var__main_www1, "0")){
+						if (LCompareEqual(var__main_geom_images_loaded, "0")){
 						//Строка, работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
@@ -1075,7 +1075,7 @@ namespace Dbasic {
 						//Строка, которая работает для Блока: Присваивание
 						//Текст блока: Присваивание
 
-						var__main_www1 =  ("1");
+						var__main_geom_images_loaded =  ("1");
 						//- - - Конец блока: Присваивание
 						}
 						//Строка, работает для Блока: Вставить текст
